@@ -102,9 +102,6 @@ public partial class MainWindow : Window, INotifyPropertyChanged
     public MainWindow()
     {
         InitializeComponent();
-        // The window is its own binding source, so the XAML bindings resolve to the properties of
-        // this class.
-        this.DataContext = this;
         Globals.dataProvider = new JSONDataProvider();
         WorkerList = Globals.dataProvider.getWorker();
         WorkerPosList = Globals.dataProvider.getPos().ToList();
@@ -115,6 +112,9 @@ public partial class MainWindow : Window, INotifyPropertyChanged
         WorkerSexList = Globals.dataProvider.getSex().ToList();
         WorkerSexList.Insert(0, new WorkerSex() { title = "Пол" });
         WorkerList = Globals.dataProvider.getWorker();
+        // The window is its own binding source, so the XAML bindings resolve to the properties of
+        // this class.
+        this.DataContext = this;
 
         var buttonStyle = new Style();
         buttonStyle.Setters.Add(new Setter() { Property = Control.FontFamilyProperty, Value = new FontFamily("Verdana") });
