@@ -21,17 +21,17 @@ public class LocalDataProvider : IDataProvider
         };
     }
     /// <summary>
-    /// Age bounds are read as AgeFrom inclusive and AgeTo exclusive, so a worker aged 6 falls
-    /// outside "Дети" (1 to 6) and a worker aged 110 falls outside every item.
+    /// Age bounds are read as AgeFrom inclusive and AgeTo exclusive, so each band ends where the
+    /// next begins and a worker aged 110 falls outside every item.
     /// </summary>
     public IEnumerable<WorkerAge> getAge()
     {
         return new WorkerAge[]
         {
             new WorkerAge {title = "Все возраста", AgeFrom = 0, AgeTo = 110 },
-            new WorkerAge {title = "Дети", AgeFrom = 1, AgeTo = 6 },
-            new WorkerAge {title = "Подростки", AgeFrom = 7, AgeTo = 21 },
-            new WorkerAge {title = "Молодые", AgeFrom = 22, AgeTo = 50 },
+            new WorkerAge {title = "Дети", AgeFrom = 1, AgeTo = 7 },
+            new WorkerAge {title = "Подростки", AgeFrom = 7, AgeTo = 22 },
+            new WorkerAge {title = "Молодые", AgeFrom = 22, AgeTo = 51 },
             new WorkerAge {title = "Старики", AgeFrom = 51, AgeTo = 110 },
         };
     }

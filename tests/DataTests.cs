@@ -28,5 +28,7 @@ public class DataTests
         Assert.All(workers, w => Assert.Contains(w.Pos, posTitles));
         Assert.All(workers, w => Assert.Contains(w.Sex, sexTitles));
         Assert.All(provider.getAge(), a => Assert.Contains(workers, w => w.Age >= a.AgeFrom && w.Age < a.AgeTo));
+        // Ages at a band's edge fall in exactly one band, as the filter reads them.
+        Assert.All(new[] { 6, 21, 50 }, age => Assert.Single(provider.getAge().Skip(1), a => age >= a.AgeFrom && age < a.AgeTo));
     }
 }
