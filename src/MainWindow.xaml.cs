@@ -125,17 +125,17 @@ public partial class MainWindow : Window, INotifyPropertyChanged
         button2.Style = buttonStyle;
     }
     private void ExitButton_Click(object sender, RoutedEventArgs e) => Application.Current.Shutdown();
-    private void PosFilterComboBox_SelectionChanged_1(object sender, SelectionChangedEventArgs e)
+    private void PosFilterComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
         selectedPos = ((PosFilterComboBox.SelectedItem) as WorkerPos).title ;
         Invalidate();
     }
-    private void AgeFilterComboBox_SelectionChanged_2(object sender, SelectionChangedEventArgs e)
+    private void AgeFilterComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
         selectedAge = AgeFilterComboBox.SelectedItem as WorkerAge;
         Invalidate();
     }
-    private void SexFilterComboBox_SelectionChanged_3(object sender, SelectionChangedEventArgs e)
+    private void SexFilterComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
         selectedSex = ((SexFilterComboBox.SelectedItem) as WorkerSex).title;
         Invalidate();
