@@ -160,7 +160,7 @@ public partial class MainWindow : Window, INotifyPropertyChanged
     private void WorkerListBox_MouseDoubleClick(object sender, MouseButtonEventArgs e)
     {
         // SelectedItem may be null if the double-click lands on an empty area of the list.
-        var DetailWindow = new WpfApp1.Windows.DetailWindow(this.WorkerListBox.SelectedItem as Worker);
-        DetailWindow.ShowDialog();
+        var detailWindow = new DetailWindow(this.WorkerListBox.SelectedItem as Worker);
+        detailWindow.ShowDialog();
     }
 }
